@@ -519,8 +519,8 @@ namespace PSE {
 					{
 						if(imageDataModel.IsFineDetailSupported)
 						{
-							if(imageDataModel.PictureStyle == Canon.kEdsPictureStyle_Neutral
-							   || imageDataModel.PictureStyle == Canon.kEdsPictureStyle_Faithful)
+							if(pictStyle == Canon.kEdsPictureStyle_Neutral
+							   || pictStyle == Canon.kEdsPictureStyle_Faithful)
 							{
 								imageDataModel.Fineness = 2;
 								imageDataModel.Threshold = 2;
@@ -625,8 +625,6 @@ namespace PSE {
 						imageDataModel.FSelectedPictureStyleIsMadeInCanon = false;
 					}
 
-					// The picture style is read here, after the fineness defaults above, so those
-					// defaults used the style already in the model, not the one from this file.
 					uint work = 0;
 					cfParseComunicator.GetProperty(Canon.kEdsPropID_PictureStyle, 0, out work);
 					imageDataModel.PictureStyle = work;

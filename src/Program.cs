@@ -103,7 +103,7 @@ namespace PSE
 			{
 				MessageBox.Show
 				(
-					PSE.STR_MESSAGE_SCREEN2,
+					Properties.Resources.STR_MESSAGE_SCREEN2,
 					"Picture Style Editor", 
 					MessageBoxButtons.OK,
 					MessageBoxIcon.Error

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using MLibComunicator;
+using static PSE.MLibComunicator;
 
 namespace PSE
 {

@@ -2460,6 +2460,53 @@ namespace PSE.Properties {
         }
         
         /// <summary>
+        ///   This picture style file uses Fine Detail, which cannot be used with the open image. に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string STR_MESSAGE_FINE_DETAIL {
+            get {
+                return ResourceManager.GetString("STR_MESSAGE_FINE_DETAIL", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   The file cannot be opened as an image. に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string STR_MESSAGE_OPEN_IMAGE {
+            get {
+                return ResourceManager.GetString("STR_MESSAGE_OPEN_IMAGE", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   The picture style file is finalized, or the file is not a picture style file. に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string STR_MESSAGE_OPEN_PSFILE {
+            get {
+                return ResourceManager.GetString("STR_MESSAGE_OPEN_PSFILE", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Caption: {0}
+        ///Copyright: {1}
+        ///Finalized: {2} に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string STR_MESSAGE_PSFILE_INFO {
+            get {
+                return ResourceManager.GetString("STR_MESSAGE_PSFILE_INFO", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Picture Style Editor needs a screen of at least 1024 x 720 pixels with 16-bit colour or more. に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string STR_MESSAGE_SCREEN2 {
+            get {
+                return ResourceManager.GetString("STR_MESSAGE_SCREEN2", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
         /// </summary>
         internal static System.Drawing.Bitmap Tool_Botom_Right {
