@@ -25,7 +25,7 @@ $(BUILD)/PSE.Stubs.dll: stubs/*.cs
 # program it runs in (the colour profiles) is found as it is when PSE.exe runs.
 test: all
 	cp /usr/lib/nunit/nunit-console.exe /usr/lib/nunit/nunit-console.exe.config $(BUILD)/
-	$(XVFB) mono $(BUILD)/nunit-console.exe -nologo -nodots -domain=None $(BUILD)/PSE.Tests.dll
+	$(XVFB) mono $(BUILD)/nunit-console.exe -nologo -nodots -domain=None -xml=$(BUILD)/TestResult.xml $(BUILD)/PSE.Tests.dll
 
 run: all
 	$(XVFB) mono $(BUILD)/PSE.exe
