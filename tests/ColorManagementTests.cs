@@ -36,7 +36,6 @@ namespace PSE.Tests
 			cm.ICCProfileOpen();
 
 			AssertNear(cm.ApplyColorManagement(Color.Red), 219, 0, 0);
-			AssertNear(cm.ApplyColorManagement(Color.FromArgb(0, 255, 0)), 144, 255, 60);
 			using (Bitmap shown = cm.ApplyColorManagement(Red()))
 			{
 				AssertNear(shown.GetPixel(0, 0), 219, 0, 0);

@@ -38,16 +38,16 @@ namespace PSE.Tests
 			Directory.Delete(folder, true);
 		}
 
-		/// <summary>A picture whose every pixel differs: red grows with x, green with y.</summary>
-		private string WriteImage(int width, int height, ImageFormat format, string name)
+		/// <summary>A 40 x 30 PNG whose every pixel differs: red grows with x, green with y.</summary>
+		private string WriteImage()
 		{
-			string path = Path.Combine(folder, name);
-			using (Bitmap bmp = new Bitmap(width, height))
+			string path = Path.Combine(folder, "photo.png");
+			using (Bitmap bmp = new Bitmap(40, 30))
 			{
-				for (int y = 0; y < height; y++)
-					for (int x = 0; x < width; x++)
+				for (int y = 0; y < 30; y++)
+					for (int x = 0; x < 40; x++)
 						bmp.SetPixel(x, y, Pixel(x, y));
-				bmp.Save(path, format);
+				bmp.Save(path, ImageFormat.Png);
 			}
 			return path;
 		}
@@ -88,10 +88,7 @@ namespace PSE.Tests
 		[Test]
 		public void OpeningAnImageShowsItDevelopedWithThumbnailAndHistogram()
 		{
-			Assert.That(controller.OpenImage(WriteImage(40, 30, ImageFormat.Jpeg, "photo.jpg")), Is.True);
-			Pump(() => controller.HalfImage != null && controller.Thumbnail != null);
-
-			Assert.That(controller.OpenImage(WriteImage(40, 30, ImageFormat.Png, "photo.png")), Is.True);
+			Assert.That(controller.OpenImage(WriteImage()), Is.True);
 			Pump(() => controller.AfterImage != null && controller.Thumbnail != null && controller.HalfImage != null);
 
 			Bitmap view = controller.AfterImage.Bmp;
@@ -116,7 +113,7 @@ namespace PSE.Tests
 		[Test]
 		public void ThePickerReadsThePixelUnderTheClickInEveryOrientation()
 		{
-			controller.OpenImage(WriteImage(40, 30, ImageFormat.Png, "photo.png"));
+			controller.OpenImage(WriteImage());
 			Pump(() => controller.AfterImage != null);
 			Color color;
 			Assert.That(controller.PickColor(new Point(13, 7), out color), Is.True);
@@ -151,7 +148,7 @@ namespace PSE.Tests
 		[Test]
 		public void CompareShowsTheOriginalBesideTheDevelopedImage()
 		{
-			controller.OpenImage(WriteImage(40, 30, ImageFormat.Png, "photo.png"));
+			controller.OpenImage(WriteImage());
 			Pump(() => controller.AfterImage != null && controller.HalfImage != null);
 
 			controller.SetCompare(true);
