@@ -100,6 +100,18 @@ namespace PSE.Tests
 		}
 
 		[Test]
+		public void ResizingTheWindowDevelopsTheViewAtTheNewSize()
+		{
+			controller.OpenImage(WriteImage());
+			Pump(() => controller.AfterImage != null);
+
+			// The view is what the 200 wide side panel leaves: 20 wide, so half the image's width.
+			form.ClientSize = new Size(220, 200);
+			Pump(() => controller.AfterImage.Bmp.Width == 20);
+			Assert.That(controller.AfterImage.Bmp.Size, Is.EqualTo(new Size(20, 15)));
+		}
+
+		[Test]
 		public void AFileThatIsNotAnImageIsRefused()
 		{
 			string path = Path.Combine(folder, "text.png");
