@@ -42,9 +42,14 @@ namespace PSE
 			beforeBox.Image = mainController.BeforeImage == null ? null : mainController.BeforeImage.Bmp;
 			afterBox.Image = mainController.AfterImage == null ? null : mainController.AfterImage.Bmp;
 			thumbnailBox.Image = mainController.Thumbnail == null ? null : mainController.Thumbnail.Bmp;
-			histogramBox.Image = DrawHistogram(mainController.HalfImage, mainController.HalfBeforeImage);
 			// An image turned in place is the same object, so the boxes are painted again.
 			Refresh();
+		}
+
+		/// <summary>Draws the histogram of the half-size images that the controller holds now.</summary>
+		public void ShowHistogram()
+		{
+			histogramBox.Image = DrawHistogram(mainController.HalfImage, mainController.HalfBeforeImage);
 		}
 
 		private void InitializeComponent()

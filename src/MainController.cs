@@ -66,6 +66,7 @@ namespace PSE
 
 			AfterImage = BeforeImage = Thumbnail = HalfImage = HalfBeforeImage = null;
 			form.ShowImages();
+			form.ShowHistogram();
 			GenzoAllImage();
 			return true;
 		}
@@ -219,19 +220,18 @@ namespace PSE
 			{
 				HalfImage = param.AfterImage;
 				HalfBeforeImage = param.BeforeImage;
+				form.ShowHistogram();
+				return;
 			}
+			foreach (MyImage image in new MyImage[] { param.AfterImage, param.BeforeImage })
+				if (image != null)
+					image.Bmp = colorManagement.ApplyColorManagement(image.Bmp);
+			if (param is ThumbnailGenzoParam)
+				Thumbnail = param.AfterImage;
 			else
 			{
-				foreach (MyImage image in new MyImage[] { param.AfterImage, param.BeforeImage })
-					if (image != null)
-						image.Bmp = colorManagement.ApplyColorManagement(image.Bmp);
-				if (param is ThumbnailGenzoParam)
-					Thumbnail = param.AfterImage;
-				else
-				{
-					AfterImage = param.AfterImage;
-					BeforeImage = param.BeforeImage;
-				}
+				AfterImage = param.AfterImage;
+				BeforeImage = param.BeforeImage;
 			}
 			form.ShowImages();
 		}
