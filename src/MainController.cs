@@ -111,14 +111,12 @@ namespace PSE
 		public void SetCompare(bool fCompare)
 		{
 			this.fCompare = fCompare;
+			ViewResized();
 			if (imageDocument == null)
 				return;
 			Rectangle srcRect;
 			Size destSize;
-			double magnification = ViewGeometry(out srcRect, out destSize);
-			modelController.GenzoImage(srcRect, destSize, Point.Empty, magnification,
-				imageDocument, imageDocument.EdsImage, fCompare, true);
-			modelController.GenzoHalfImage(magnification, imageDocument, imageDocument.EdsImage, fCompare, true);
+			modelController.GenzoHalfImage(ViewGeometry(out srcRect, out destSize), imageDocument, imageDocument.EdsImage, fCompare, true);
 		}
 
 		public void ViewResized()
