@@ -174,7 +174,8 @@ namespace PSE.Tests
 		[Test]
 		public void TheLUTIsBuiltForTheViewer()
 		{
-			controller.OutputLUT();
+			// The LUT and its lucky table are built; no viewer window is found, so nothing is written.
+			Assert.DoesNotThrow(() => controller.OutputLUT());
 		}
 	}
 }
