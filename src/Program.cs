@@ -51,6 +51,9 @@ namespace PSE
 				mutex = new System.Threading.Mutex(false,productName);
 			}catch(System.ApplicationException){
 				return;
+			}catch(System.UnauthorizedAccessException){
+				// Another user's copy owns the mutex and does not let this one open it.
+				return;
 			}
 
 			// A zero timeout makes the check immediate: the first copy owns the mutex, any later
@@ -133,8 +136,13 @@ namespace PSE
 			String source = "Picture Style Editor";
 			String logName = "Application";
 
-			if( ! EventLog.SourceExists( source ) ) {
-				EventLog.CreateEventSource( source, logName );
+			try {
+				if( ! EventLog.SourceExists( source ) ) {
+					EventLog.CreateEventSource( source, logName );
+				}
+			}catch(System.Security.SecurityException){
+				// Without the rights to register the source there is no log to write to.
+				return;
 			}
 			EventLog log = new EventLog( logName, ".", source );
 			log.WriteEntry( ex.Message + "\n\n" + ex.StackTrace, EventLogEntryType.Warning );
@@ -164,7 +172,14 @@ namespace PSE
 				if(p.Id == curProcess.Id)
 					continue;
 				//ファイル名が同じか調べる
-				if(string.Compare(p.MainModule.FileName, curProcess.MainModule.FileName, true) == 0){
+				string fileName;
+				try {
+					fileName = p.MainModule.FileName;
+				}catch(System.ComponentModel.Win32Exception){
+					// A process that this user may not open (another user's) is passed over.
+					continue;
+				}
+				if(string.Compare(fileName, curProcess.MainModule.FileName, true) == 0){
 					//同じプロセスが見つかった時
 					return p;
 				}
