@@ -179,6 +179,7 @@ namespace PSE
 				//カラーマッティングXFormを作成
 				UCS.UCSCreateColorMatchingXform(ref ProfileSrc, ref ProfileDest,
 					IntPtr.Zero, ref this.hXform, 0, 0, 50, 2);
+				Marshal.FreeHGlobal(ptScavenge);
 
 				// Apply depends on this transform and cache, so ICCProfileOpen must run before any
 				// ApplyColorManagement call.
@@ -236,7 +237,7 @@ namespace PSE
 			Bitmap bmpO = new Bitmap(1, 1);
 
 			bmpI.SetPixel(0, 0, inColor);
-			// The bitmap allocated above is replaced here without being disposed.
+			bmpO.Dispose();
 			bmpO = this.ApplyColorManagement(bmpI);
 			if (bmpI != null)
 				bmpI.Dispose();
@@ -369,6 +370,7 @@ namespace PSE
 						err = UCS.UCSCreateColorMatchingXform(
 							ref myProfSrc, ref ProfileDest, IntPtr.Zero,
 							ref hXform, 0, 0, 50, 2);
+						Marshal.FreeHGlobal(tr);
 						if (err == UCS.UCS_OK)
 						{
 							err = UCS.UCSEnableCache(hXform, UCS.UCS_DEFAULT_CACHE);
