@@ -20,14 +20,15 @@ namespace PSE
 			new Dictionary<uint, KeyValuePair<EDSDK.EdsDataType, byte[]>>();
 
 		/// <summary>
-		/// Starts an empty set of properties for the file, or with OpenExisting reads the file's.
+		/// Starts an empty set of properties and writes it to the file, or with OpenExisting reads
+		/// the file's.
 		/// </summary>
 		public uint Create(string filename, EDSDK.EdsFileCreateDisposition disposition, EDSDK.EdsAccess access)
 		{
 			fileName = filename;
 			properties.Clear();
 			if (disposition != EDSDK.EdsFileCreateDisposition.OpenExisting)
-				return EDSDK.EDS_ERR_OK;
+				return ReflectProperty();
 			if (!File.Exists(filename))
 				return EDSDK.EDS_ERR_FILE_NOT_FOUND;
 			try
@@ -55,19 +56,27 @@ namespace PSE
 			return EDSDK.EDS_ERR_OK;
 		}
 
+		/// <summary>Writes the properties to the file; an error code where it cannot be written.</summary>
 		public uint ReflectProperty()
 		{
-			using (BinaryWriter bw = new BinaryWriter(File.Create(fileName)))
+			try
 			{
-				bw.Write(MAGIC);
-				bw.Write(properties.Count);
-				foreach (KeyValuePair<uint, KeyValuePair<EDSDK.EdsDataType, byte[]>> property in properties)
+				using (BinaryWriter bw = new BinaryWriter(File.Create(fileName)))
 				{
-					bw.Write(property.Key);
-					bw.Write((int)property.Value.Key);
-					bw.Write(property.Value.Value.Length);
-					bw.Write(property.Value.Value);
+					bw.Write(MAGIC);
+					bw.Write(properties.Count);
+					foreach (KeyValuePair<uint, KeyValuePair<EDSDK.EdsDataType, byte[]>> property in properties)
+					{
+						bw.Write(property.Key);
+						bw.Write((int)property.Value.Key);
+						bw.Write(property.Value.Value.Length);
+						bw.Write(property.Value.Value);
+					}
 				}
+			}
+			catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+			{
+				return EDSDK.EDS_ERR_FILE_WRITE_ERROR;
 			}
 			return EDSDK.EDS_ERR_OK;
 		}

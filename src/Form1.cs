@@ -131,8 +131,9 @@ namespace PSE
 				string caption = ImageDataModel.Instanse.PSCaption;
 				string copyRight = ImageDataModel.Instanse.PSCopyRight;
 				bool fFinalize;
-				if (dialog.ShowDialog(this) == DialogResult.OK && AskCaption(ref caption, ref copyRight, out fFinalize))
-					mainController.SaveStyleFile(dialog.FileName, caption, copyRight, fFinalize);
+				if (dialog.ShowDialog(this) == DialogResult.OK && AskCaption(ref caption, ref copyRight, out fFinalize)
+					&& !mainController.SaveStyleFile(dialog.FileName, caption, copyRight, fFinalize))
+					ShowMessage(Properties.Resources.STR_MESSAGE_SAVE_PSFILE);
 			}
 		}
 

@@ -80,13 +80,13 @@ namespace PSE
 			return ret;
 		}
 
-		/// <summary>Saves the style as PF3 for a .pf3 name, else as PF2.</summary>
-		public void SaveStyleFile(string fileName, string caption, string copyRight, bool fFinalize)
+		/// <summary>Saves the style as PF3 for a .pf3 name, else as PF2; false if it was not saved.</summary>
+		public bool SaveStyleFile(string fileName, string caption, string copyRight, bool fFinalize)
 		{
 			if (Path.GetExtension(fileName).ToLowerInvariant() == ".pf3")
-				PF2FileParser.Instanse.SavePS3File(caption, copyRight, fileName, fFinalize ? 1 : 0);
+				return PF2FileParser.Instanse.SavePS3File(caption, copyRight, fileName, fFinalize ? 1 : 0);
 			else
-				PF2FileParser.Instanse.SavePS2File(caption, copyRight, fileName, fFinalize ? 1 : 0);
+				return PF2FileParser.Instanse.SavePS2File(caption, copyRight, fileName, fFinalize ? 1 : 0);
 		}
 
 		/// <summary>Turns what is shown at once, then develops it in the new orientation.</summary>

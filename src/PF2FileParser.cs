@@ -57,7 +57,8 @@ namespace PSE {
 
 		/// <summary>
 		/// Writes a PF2 file from the current models. Only the first four property writes stop on
-		/// error; later writes overwrite err unchecked, and true is returned regardless.
+		/// error; later writes still run, and false is returned if the file could not be created or
+		/// any write failed.
 		/// </summary>
 		public bool SavePS2File( string caption, string copyRight, string filename, int fFinalize ){
 			uint err;
@@ -80,7 +81,7 @@ namespace PSE {
 				sss.fineness   = imageDataModel.Fineness;
 				sss.threshold  = imageDataModel.Threshold;
 
-				cfParseComunicator.SetProperty( Canon.kEdsPropID_PictureStyleDesc, 0, sss );
+				err = cfParseComunicator.SetProperty( Canon.kEdsPropID_PictureStyleDesc, 0, sss );
 			}
 			if ( err == EDSDK.EDS_ERR_OK )
 			{
@@ -92,16 +93,16 @@ namespace PSE {
 				err = cfParseComunicator.SetProperty( Canon.kEdsPropID_PSCopyright, 0, copyRight, 64 );
 			}
 
-			err = cfParseComunicator.SetProperty(Canon.kEdsPropID_3x20Matrix_SRGB, 0, imageDataModel._3x20matrix_SRGB );
-			err = cfParseComunicator.SetProperty(Canon.kEdsPropID_3x20Matrix_ADOBERGB, 0, imageDataModel._3x20matrix_AdobeRGB );
+			err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_3x20Matrix_SRGB, 0, imageDataModel._3x20matrix_SRGB );
+			err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_3x20Matrix_ADOBERGB, 0, imageDataModel._3x20matrix_AdobeRGB );
 		
-			err = cfParseComunicator.SetProperty( Canon.kEdsPropID_GammaTable, 0, util.MakeGammaTable( GammaType.LAB_GAMMA ) );
+			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_GammaTable, 0, util.MakeGammaTable( GammaType.LAB_GAMMA ) );
 
-			err = cfParseComunicator.SetProperty( Canon.kEdsPropID_RGBGammaTable, 0, util.MakeGammaTable( GammaType.MAKER_RGB_GAMMA ) );
+			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_RGBGammaTable, 0, util.MakeGammaTable( GammaType.MAKER_RGB_GAMMA ) );
 
-			err = cfParseComunicator.SetProperty( Canon.kEdsPropID_SpecificColorInfo, 0, partialDataModel.MakePartialInfo( 1 ) );
+			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_SpecificColorInfo, 0, partialDataModel.MakePartialInfo( 1 ) );
 			
-			err = cfParseComunicator.SetProperty( Canon.kEdsPropID_DefinedColorInfo, 0, partialDataModel.MakePartialInfo( 2 ) );
+			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_DefinedColorInfo, 0, partialDataModel.MakePartialInfo( 2 ) );
 			
 			// The work-data session must be opened before SetData and closed only after
 			// GetCFParseData has produced the packed buffer.
@@ -126,24 +127,25 @@ namespace PSE {
 			
 			byte[] dt = new byte[ snkSize ];
 			Marshal.Copy( p, dt, 0, snkSize );
+			Marshal.FreeHGlobal( tPtr );
 
-			err = cfParseComunicator.SetProperty( Canon.kEdsPropID_PictureStyleDescription, 0, dt );
+			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_PictureStyleDescription, 0, dt );
 
-			err = cfParseComunicator.SetProperty( Canon.kEdsPropID_BasePartialColorNum, 0, partialDataModel.BasePartialDataNum );
+			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_BasePartialColorNum, 0, partialDataModel.BasePartialDataNum );
 			
 
 			// Site marker is exactly three characters, including the trailing space, matching the
 			// length argument of 3.
 			string ud = "UD ";
-			err = cfParseComunicator.SetProperty( Canon.kEdsPropID_Site, 0, ud, 3 );
+			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_Site, 0, ud, 3 );
 			
 			// When the style started from a maker style, the original settings are stored
 			// alongside the edited ones so the origin can be restored on reopen.
 			if ( imageDataModel.FSelectedPictureStyleIsMadeInCanon )
 			{
-				cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgMadeInCanon, 0, Canon.FLAG_ON );
+				err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgMadeInCanon, 0, Canon.FLAG_ON );
 				
-				err = cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgPictureStyle, 0, imageDataModel.OrgPictureStyle );
+				err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgPictureStyle, 0, imageDataModel.OrgPictureStyle );
 				
 				// The Org values are cast to uint to fit the description structure fields.
 				sss.sharpness  = (uint)imageDataModel.OrgSharpness;
@@ -153,35 +155,38 @@ namespace PSE {
 				sss.fineness   = (uint)imageDataModel.OrgFineness;
 				sss.threshold  = (uint)imageDataModel.OrgThreshold;
 				
-				cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgPictureStyleDesc, 0, sss );
+				err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgPictureStyleDesc, 0, sss );
 				
-				err = cfParseComunicator.SetProperty( Canon.kEdsPropID_OrgPSCaption, 0, imageDataModel.OrgPF2Caption, 32 );
+				err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_OrgPSCaption, 0, imageDataModel.OrgPF2Caption, 32 );
 				
-				err = cfParseComunicator.SetProperty( Canon.kEdsPropID_OrgPSCopyright, 0, imageDataModel.OrgPF2CopyRight, 64 );
+				err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_OrgPSCopyright, 0, imageDataModel.OrgPF2CopyRight, 64 );
 				
-				err = cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgPF2_3x20Matrix_SRGB, 0, imageDataModel.Org_3x20matrix_SRGB );
+				err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgPF2_3x20Matrix_SRGB, 0, imageDataModel.Org_3x20matrix_SRGB );
 				
-				err = cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgPF2_3x20Matrix_ADOBERGB, 0, imageDataModel.Org_3x20matrix_AdobeRGB );
+				err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgPF2_3x20Matrix_ADOBERGB, 0, imageDataModel.Org_3x20matrix_AdobeRGB );
 				
-				err = cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgGammaTable, 0, util.MakeGammaTableOrg() );
+				err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgGammaTable, 0, util.MakeGammaTableOrg() );
 
-				err = cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgSite, 0, ud, 3 );
+				err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgSite, 0, ud, 3 );
 			}
 
-			err = cfParseComunicator.SetProperty(Canon.kEdsPropID_PFDataVersion, 0, (short)0x0001 );
+			err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_PFDataVersion, 0, (short)0x0001 );
 			
 			// Files saved here are always marked as not maker-made; the maker origin survives only
 			// in the Org properties.
-			err = cfParseComunicator.SetProperty(Canon.kEdsPropID_MadeInCanon, 0, Canon.FLAG_OFF );
+			err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_MadeInCanon, 0, Canon.FLAG_OFF );
 
-			err = cfParseComunicator.SetProperty(Canon.kEdsPropID_FinalizePF, 0, ( int )fFinalize );
+			err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_FinalizePF, 0, ( int )fFinalize );
 			
 			// Properties are collected in the parser and only committed to the file by
 			// ReflectProperty before disposal.
-			cfParseComunicator.ReflectProperty();
+			if ( err == EDSDK.EDS_ERR_OK )
+			{
+				err = cfParseComunicator.ReflectProperty();
+			}
 			cfParseComunicator.Dispose();
 
-		return true;
+		return err == EDSDK.EDS_ERR_OK;
 		}
 
 		/// <summary>
@@ -204,7 +209,7 @@ namespace PSE {
 			// block below.
 			short start = (short)0x4000;
 			if(imageDataModel.PictureStyle == (uint)Canon.kEdsPictureStyle_FineDetail){
-				err = cfParseComunicator.SetProperty( Canon.PF3_TONE_CURVE_ID, 0, start);
+				err |= cfParseComunicator.SetProperty( Canon.PF3_TONE_CURVE_ID, 0, start);
 			}
 
 			if ( err == EDSDK.EDS_ERR_OK )
@@ -220,7 +225,7 @@ namespace PSE {
 				sss.fineness   = imageDataModel.Fineness;
 				sss.threshold  = imageDataModel.Threshold;
 
-				cfParseComunicator.SetProperty( Canon.kEdsPropID_PictureStyleDesc, 0, sss );
+				err = cfParseComunicator.SetProperty( Canon.kEdsPropID_PictureStyleDesc, 0, sss );
 			}
 			if ( err == EDSDK.EDS_ERR_OK )
 			{
@@ -232,24 +237,24 @@ namespace PSE {
 				err = cfParseComunicator.SetProperty( Canon.kEdsPropID_PSCopyright, 0, copyRight, 64 );
 			}
 
-			err = cfParseComunicator.SetProperty(Canon.kEdsPropID_3x20Matrix_SRGB, 0, imageDataModel._3x20matrix_SRGB );
-			err = cfParseComunicator.SetProperty(Canon.kEdsPropID_3x20Matrix_ADOBERGB, 0, imageDataModel._3x20matrix_AdobeRGB );
+			err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_3x20Matrix_SRGB, 0, imageDataModel._3x20matrix_SRGB );
+			err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_3x20Matrix_ADOBERGB, 0, imageDataModel._3x20matrix_AdobeRGB );
 		
-			err = cfParseComunicator.SetProperty( Canon.kEdsPropID_GammaTable, 0, util.MakeGammaTable( GammaType.LAB_GAMMA ) );
+			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_GammaTable, 0, util.MakeGammaTable( GammaType.LAB_GAMMA ) );
 
-			err = cfParseComunicator.SetProperty( Canon.kEdsPropID_RGBGammaTable, 0, util.MakeGammaTable( GammaType.MAKER_RGB_GAMMA ) );
+			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_RGBGammaTable, 0, util.MakeGammaTable( GammaType.MAKER_RGB_GAMMA ) );
 
 			// The user RGB gamma table goes to its own PF3 property, in addition to the LAB and
 			// maker RGB tables written above.
-			err = cfParseComunicator.SetProperty( Canon.PF3_RGB_GAMMA2_TABLE_ID, 0, util.MakeGammaTable( GammaType.USER_RGB_GAMMA ) );
+			err |= cfParseComunicator.SetProperty( Canon.PF3_RGB_GAMMA2_TABLE_ID, 0, util.MakeGammaTable( GammaType.USER_RGB_GAMMA ) );
 
-			err = cfParseComunicator.SetProperty( Canon.PF3_DEFINED_COLOR_INFO_1_ID, 0, partialDataModel.MakeDefinedColorPartialInfoForPF3( 1 ) );
+			err |= cfParseComunicator.SetProperty( Canon.PF3_DEFINED_COLOR_INFO_1_ID, 0, partialDataModel.MakeDefinedColorPartialInfoForPF3( 1 ) );
 			
-			err = cfParseComunicator.SetProperty( Canon.PF3_DEFINED_COLOR_INFO_2_ID, 0, partialDataModel.MakeDefinedColorPartialInfoForPF3( 2 ) );
+			err |= cfParseComunicator.SetProperty( Canon.PF3_DEFINED_COLOR_INFO_2_ID, 0, partialDataModel.MakeDefinedColorPartialInfoForPF3( 2 ) );
 			
-			err = cfParseComunicator.SetProperty( Canon.kEdsPropID_SpecificColorInfo, 0, partialDataModel.MakeSpecificColorPartialInfoForPF3( 1 ) );
+			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_SpecificColorInfo, 0, partialDataModel.MakeSpecificColorPartialInfoForPF3( 1 ) );
 			
-			err = cfParseComunicator.SetProperty( Canon.kEdsPropID_DefinedColorInfo, 0, partialDataModel.MakeSpecificColorPartialInfoForPF3( 2 ) );
+			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_DefinedColorInfo, 0, partialDataModel.MakeSpecificColorPartialInfoForPF3( 2 ) );
 			
 			InitializeWorkData();
 
@@ -267,10 +272,11 @@ namespace PSE {
 			
 			dt = new byte[ snkSize ];
 			Marshal.Copy( p, dt, 0, snkSize );
+			Marshal.FreeHGlobal( tPtr );
 
-			err = cfParseComunicator.SetProperty( Canon.kEdsPropID_PictureStyleDescription, 0, dt );
+			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_PictureStyleDescription, 0, dt );
 
-			err = cfParseComunicator.SetProperty( Canon.kEdsPropID_BasePartialColorNum, 0, partialDataModel.BasePartialDataNum );
+			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_BasePartialColorNum, 0, partialDataModel.BasePartialDataNum );
 
 			// These gamma tables are built again for the native LUT call because it takes them by
 			// reference.
@@ -302,7 +308,7 @@ namespace PSE {
 			snkSize = 107814;
 			Int16[] sRGB_Lut = new Int16[ snkSize ];
 			Marshal.Copy( lutPtr, sRGB_Lut, 0, snkSize );
-			err = cfParseComunicator.SetProperty( Canon.PF3_BASIC_LUT_SRGB_ID, 0, sRGB_Lut );
+			err |= cfParseComunicator.SetProperty( Canon.PF3_BASIC_LUT_SRGB_ID, 0, sRGB_Lut );
 			// The LUT is released only after its contents are copied into the managed array and
 			// written.
 			MLibComunicator.MLIBreleaseFileLUT( lutPtr );
@@ -326,19 +332,19 @@ namespace PSE {
 				ptTargSpec, ptSpec );
 			sRGB_Lut = new Int16[ snkSize ];
 			Marshal.Copy( lutPtr, sRGB_Lut, 0, snkSize );
-			err = cfParseComunicator.SetProperty( Canon.PF3_BASIC_LUT_ADOBERGB_ID, 0, sRGB_Lut );
+			err |= cfParseComunicator.SetProperty( Canon.PF3_BASIC_LUT_ADOBERGB_ID, 0, sRGB_Lut );
 			MLibComunicator.MLIBreleaseFileLUT( lutPtr );
 			Marshal.FreeHGlobal( ptTargSpec );
 			Marshal.FreeHGlobal( ptSpec );
 
 			ud = "UD ";
-			err = cfParseComunicator.SetProperty( Canon.kEdsPropID_Site, 0, ud, 3 );
+			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_Site, 0, ud, 3 );
 			
 			if ( imageDataModel.FSelectedPictureStyleIsMadeInCanon )
 			{
-				cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgMadeInCanon, 0, Canon.FLAG_ON );
+				err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgMadeInCanon, 0, Canon.FLAG_ON );
 				
-				err = cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgPictureStyle, 0, imageDataModel.OrgPictureStyle );
+				err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgPictureStyle, 0, imageDataModel.OrgPictureStyle );
 				
 				sss.sharpness  = (uint)imageDataModel.OrgSharpness;
 				sss.contrast   = (uint)imageDataModel.OrgContrast;
@@ -347,31 +353,34 @@ namespace PSE {
 				sss.fineness   = (uint)imageDataModel.OrgFineness;
 				sss.threshold  = (uint)imageDataModel.OrgThreshold;
 				
-				cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgPictureStyleDesc, 0, sss );
+				err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgPictureStyleDesc, 0, sss );
 				
-				err = cfParseComunicator.SetProperty( Canon.kEdsPropID_OrgPSCaption, 0, imageDataModel.OrgPF2Caption, 32 );
+				err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_OrgPSCaption, 0, imageDataModel.OrgPF2Caption, 32 );
 				
-				err = cfParseComunicator.SetProperty( Canon.kEdsPropID_OrgPSCopyright, 0, imageDataModel.OrgPF2CopyRight, 64 );
+				err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_OrgPSCopyright, 0, imageDataModel.OrgPF2CopyRight, 64 );
 				
-				err = cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgPF2_3x20Matrix_SRGB, 0, imageDataModel.Org_3x20matrix_SRGB );
+				err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgPF2_3x20Matrix_SRGB, 0, imageDataModel.Org_3x20matrix_SRGB );
 				
-				err = cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgPF2_3x20Matrix_ADOBERGB, 0, imageDataModel.Org_3x20matrix_AdobeRGB );
+				err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgPF2_3x20Matrix_ADOBERGB, 0, imageDataModel.Org_3x20matrix_AdobeRGB );
 				
-				err = cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgGammaTable, 0, util.MakeGammaTableOrg() );
+				err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgGammaTable, 0, util.MakeGammaTableOrg() );
 
-				err = cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgSite, 0, ud, 3 );
+				err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgSite, 0, ud, 3 );
 			}
 
-			err = cfParseComunicator.SetProperty(Canon.kEdsPropID_PFDataVersion, 0, (short)0x0001 );
+			err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_PFDataVersion, 0, (short)0x0001 );
 			
-			err = cfParseComunicator.SetProperty(Canon.kEdsPropID_MadeInCanon, 0, Canon.FLAG_OFF );
+			err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_MadeInCanon, 0, Canon.FLAG_OFF );
 
-			err = cfParseComunicator.SetProperty(Canon.kEdsPropID_FinalizePF, 0, ( int )fFinalize );
+			err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_FinalizePF, 0, ( int )fFinalize );
 			
-			cfParseComunicator.ReflectProperty();
+			if ( err == EDSDK.EDS_ERR_OK )
+			{
+				err = cfParseComunicator.ReflectProperty();
+			}
 			cfParseComunicator.Dispose();
 
-		return true;
+		return err == EDSDK.EDS_ERR_OK;
 		}
 		
 		/// <summary>
@@ -388,12 +397,14 @@ namespace PSE {
 				// A finalized file (flag 1) is refused for editing.
 				if(intVal == 1 )
 				{
+					cfParseComunicator.Dispose();
 					return 35;
 				}
 				uint pictStyle;
 				cfParseComunicator.GetProperty( Canon.kEdsPropID_PictureStyle, 0, out pictStyle );
 				if(pictStyle == Canon.kEdsPictureStyle_FineDetail && imageDataModel.IsFineDetailSupported == false)
 				{
+					cfParseComunicator.Dispose();
 					return 7;
 				}
 				int madeInCanon = 0;
@@ -471,6 +482,7 @@ namespace PSE {
 					}
 					else
 					{
+						UnInitializeWorkParser();
 						Marshal.FreeHGlobal( pData );
 						cfParseComunicator.Dispose();
 						return 35;
@@ -645,6 +657,7 @@ namespace PSE {
 				}
 				else
 				{
+					cfParseComunicator.Dispose();
 					return 35;
 				}
 

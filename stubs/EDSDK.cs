@@ -21,6 +21,7 @@ namespace PSE
 		public const uint EDS_ERR_FILE_NOT_FOUND = 2;
 		public const uint EDS_ERR_FILE_FORMAT_UNRECOGNIZED = 3;
 		public const uint EDS_ERR_PROPERTIES_UNAVAILABLE = 4;
+		public const uint EDS_ERR_FILE_WRITE_ERROR = 5;
 
 		/// <summary>The box that an image's thumbnail source fits in.</summary>
 		private const int THUMBNAIL_WIDTH = 160;

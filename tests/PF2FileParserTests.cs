@@ -88,13 +88,16 @@ namespace PSE.Tests
 			partial.DeleteAllData();
 		}
 
+		private bool SaveTo(string path, string caption, string copyRight, int fFinalize)
+		{
+			return path.EndsWith(".pf3") ? parser.SavePS3File(caption, copyRight, path, fFinalize)
+				: parser.SavePS2File(caption, copyRight, path, fFinalize);
+		}
+
 		private string Save(string name, string caption, string copyRight, int fFinalize)
 		{
 			string path = Path.Combine(folder, name);
-			if (name.EndsWith(".pf3"))
-				parser.SavePS3File(caption, copyRight, path, fFinalize);
-			else
-				parser.SavePS2File(caption, copyRight, path, fFinalize);
+			Assert.That(SaveTo(path, caption, copyRight, fFinalize), Is.True);
 			return path;
 		}
 
@@ -129,6 +132,17 @@ namespace PSE.Tests
 			Assert.That(model.Org_3x20matrix_SRGB, Is.EqualTo(Enumerable.Range(200, 60).ToArray()));
 			Assert.That(model.Org_3x20matrix_AdobeRGB, Is.EqualTo(Enumerable.Range(300, 60).ToArray()));
 			Assert.That(new[] { model.OrgPF2Caption, model.OrgPF2CopyRight, model.OrgSite }, Is.EqualTo(new[] { "Neutral", "Maker", "UD " }));
+		}
+
+		[TestCase("style.pf2")]
+		[TestCase("style.pf3")]
+		public void AStyleThatCannotBeWrittenIsNotSaved(string name)
+		{
+			FillStyle(Canon.kEdsPictureStyle_Faithful);
+			string path = Path.Combine(folder, "missing", name);
+
+			Assert.That(SaveTo(path, "", "", 0), Is.False);
+			Assert.That(File.Exists(path), Is.False);
 		}
 
 		[Test]

@@ -2498,6 +2498,15 @@ namespace PSE.Properties {
         }
         
         /// <summary>
+        ///   The picture style file cannot be saved. に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string STR_MESSAGE_SAVE_PSFILE {
+            get {
+                return ResourceManager.GetString("STR_MESSAGE_SAVE_PSFILE", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Picture Style Editor needs a screen of at least 1024 x 720 pixels with 16-bit colour or more. に類似しているローカライズされた文字列を検索します。
         /// </summary>
         internal static string STR_MESSAGE_SCREEN2 {
