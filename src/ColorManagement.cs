@@ -29,14 +29,19 @@ namespace PSE
 		/// </summary>
 		private const int MAX_PATH = 512;
 
+		/// <summary>
+		/// Hints for UCSCreateColorMatchingXform.
+		/// </summary>
+		private const int HINTS = UCS.UCS_HINT_HIGH_QUALITY | UCS.UCS_HINT_COMPOSE_MAPS | UCS.UCS_HINT_FINE_GRID;
+
 		// カラーマネージメント処理 ************************************************
 		// カラーマネージシステム
-		private ulong hXform = (ulong)0;
+		private ulong hXform = 0;
 		/// <summary>
 		/// Handles opened by ICCProfileOpen and released by FileClose; zero means not opened.
 		/// </summary>
-		private ulong profSrcHdl = (ulong)0;
-		private ulong profDestHdl = (ulong)0;
+		private ulong profSrcHdl = 0;
+		private ulong profDestHdl = 0;
 
 		// 選択色空間のプロファイル名
 		private string SProfileName = "\\sRGB Color Space Profile.icm";
@@ -90,7 +95,7 @@ namespace PSE
 		public ColorManagement()
 		{
 			// The default constructor always uses sRGB as input and the monitor profile as output.
-			SetInputProfile((uint)((int)EDSDK.EdsColorSpace.EdsColorSpace_SRGB));
+			SetInputProfile((uint)EDSDK.EdsColorSpace.EdsColorSpace_SRGB);
 			SetDisplayProfile();
 		}
 
@@ -171,15 +176,9 @@ namespace PSE
 				// UCSTerminate to balance this.
 				UCS.UCSInitialize(ref ucsInit);
 
-				//メモリを確保する
-				int davb = Marshal.SizeOf(typeof(int));
-				IntPtr ptScavenge = new IntPtr();
-				ptScavenge = Marshal.AllocHGlobal(davb);
-
 				//カラーマッティングXFormを作成
 				UCS.UCSCreateColorMatchingXform(ref ProfileSrc, ref ProfileDest,
-					IntPtr.Zero, ref this.hXform, 0, 0, 50, 2);
-				Marshal.FreeHGlobal(ptScavenge);
+					IntPtr.Zero, ref this.hXform, 0, 0, HINTS, 2);
 
 				// Apply depends on this transform and cache, so ICCProfileOpen must run before any
 				// ApplyColorManagement call.
@@ -198,16 +197,14 @@ namespace PSE
 			// bBmp set.
 			Byte[] InByte = new Byte[3] { inColor.B, inColor.G, inColor.R };
 
-			IntPtr ptPix0 = new IntPtr();
-			ptPix0 = Marshal.AllocHGlobal(3);
+			IntPtr ptPix0 = Marshal.AllocHGlobal(3);
 			Marshal.Copy(InByte, 0, ptPix0, 3);
 
-			IntPtr ptPix1 = new IntPtr();
-			ptPix1 = Marshal.AllocHGlobal(3);
+			IntPtr ptPix1 = Marshal.AllocHGlobal(3);
 
 			// A width and height of 1 make the row stride 4 bytes, but only 3 bytes are allocated;
 			// the engine touches only the first 3.
-			if (!this.ApplyWithProfile((uint)1, (uint)1, ptPix0, ptPix1, true))
+			if (!this.ApplyWithProfile(1, 1, ptPix0, ptPix1, true))
 			{
 				Marshal.FreeHGlobal(ptPix0);
 				Marshal.FreeHGlobal(ptPix1);
@@ -223,7 +220,7 @@ namespace PSE
 
 			// The buffer is in B, G, R order, so bytes 2, 1, 0 give red, green, blue.
 			System.Drawing.Color OutColor
-				= System.Drawing.Color.FromArgb((int)OutByte[2], (int)OutByte[1], (int)OutByte[0]);
+				= System.Drawing.Color.FromArgb(OutByte[2], OutByte[1], OutByte[0]);
 
 			return OutColor;
 		}
@@ -234,11 +231,9 @@ namespace PSE
 			// Runs one pixel through the bitmap path so the shared hXform from ICCProfileOpen is
 			// used.
 			Bitmap bmpI = new Bitmap(1, 1);
-			Bitmap bmpO = new Bitmap(1, 1);
 
 			bmpI.SetPixel(0, 0, inColor);
-			bmpO.Dispose();
-			bmpO = this.ApplyColorManagement(bmpI);
+			Bitmap bmpO = this.ApplyColorManagement(bmpI);
 			if (bmpI != null)
 				bmpI.Dispose();
 			if (bmpO != null)
@@ -318,7 +313,7 @@ namespace PSE
 		{
 			// Opens the profiles, creates a transform, converts and tears everything down on each
 			// call, including UCSTerminate, so it does not depend on ICCProfileOpen.
-			uint i, ramb;
+			uint i, stride;
 			uint err = UCS.UCS_OK;
 			UCS.ucsInitInfo ubc = new UCS.ucsInitInfo();
 			UCS.ucsProfileDescriptorForMEM myProfSrc;
@@ -364,13 +359,9 @@ namespace PSE
 					err = UCS.UCSInitialize(ref ubc);
 					if (err == UCS.UCS_OK)
 					{
-						int rbu = Marshal.SizeOf(typeof(int));
-						IntPtr tr = new IntPtr();
-						tr = Marshal.AllocHGlobal(rbu);
 						err = UCS.UCSCreateColorMatchingXform(
 							ref myProfSrc, ref ProfileDest, IntPtr.Zero,
-							ref hXform, 0, 0, 50, 2);
-						Marshal.FreeHGlobal(tr);
+							ref hXform, 0, 0, HINTS, 2);
 						if (err == UCS.UCS_OK)
 						{
 							err = UCS.UCSEnableCache(hXform, UCS.UCS_DEFAULT_CACHE);
@@ -391,9 +382,8 @@ namespace PSE
 								srcPixmap.numComps = 3;
 								// These defaults describe packed RGB with no row padding; the bBmp
 								// branch below overrides them.
-								srcPixmap.numPixels = (uint)dwWidth * (uint)dwHeight;
-								ushort tmp = 8;
-								srcPixmap.bits[0] = srcPixmap.bits[1] = srcPixmap.bits[2] = srcPixmap.bits[3] = tmp;
+								srcPixmap.numPixels = dwWidth * dwHeight;
+								srcPixmap.bits[0] = srcPixmap.bits[1] = srcPixmap.bits[2] = srcPixmap.bits[3] = 8;
 								srcPixmap.pixelDist = 3;
 								srcPixmap.rowBytes = dwWidth * 3;
 
@@ -404,9 +394,8 @@ namespace PSE
 								// destPixmap 
 								destPixmap.version = UCS.UCS_PIXMAP_VERSION;
 								destPixmap.numComps = 3;
-								destPixmap.numPixels = (uint)dwWidth * (uint)dwHeight;
-								tmp = 8;
-								destPixmap.bits[0] = destPixmap.bits[1] = destPixmap.bits[2] = destPixmap.bits[3] = tmp;
+								destPixmap.numPixels = dwWidth * dwHeight;
+								destPixmap.bits[0] = destPixmap.bits[1] = destPixmap.bits[2] = destPixmap.bits[3] = 8;
 								destPixmap.pixelDist = 3;
 								destPixmap.rowBytes = dwWidth * 3;
 								destPixmap.baseAddr[0] = pDst;
@@ -415,23 +404,23 @@ namespace PSE
 
 								if (bBmp)
 								{
-									srcPixmap.numPixels = (uint)dwWidth;
-									destPixmap.numPixels = (uint)dwWidth;
+									srcPixmap.numPixels = dwWidth;
+									destPixmap.numPixels = dwWidth;
 									// Bitmap rows are padded to a multiple of 4 bytes. For
 									// example, width 5 gives (24*5+31)/32*4 = 16 bytes per row,
 									// not 15.
-									ramb = (((uint)24 * (uint)dwWidth + 31) / 32) * 4;
+									stride = ((24 * dwWidth + 31) / 32) * 4;
 									for (i = 0; i < dwHeight; i++)
 									{
 										// Channel 0 is placed on byte 2 of each pixel, so the
 										// engine reads the B, G, R memory as R, G, B.
-										srcPixmap.baseAddr[0] = IntPtr.Add(pSrc, (int)(i * ramb) + 2);
-										srcPixmap.baseAddr[1] = IntPtr.Add(pSrc, (int)(i * ramb) + 1);
-										srcPixmap.baseAddr[2] = IntPtr.Add(pSrc, (int)(i * ramb));
+										srcPixmap.baseAddr[0] = IntPtr.Add(pSrc, (int)(i * stride) + 2);
+										srcPixmap.baseAddr[1] = IntPtr.Add(pSrc, (int)(i * stride) + 1);
+										srcPixmap.baseAddr[2] = IntPtr.Add(pSrc, (int)(i * stride));
 
-										destPixmap.baseAddr[0] = IntPtr.Add(pDst, (int)(i * ramb) + 2);
-										destPixmap.baseAddr[1] = IntPtr.Add(pDst, (int)(i * ramb) + 1);
-										destPixmap.baseAddr[2] = IntPtr.Add(pDst, (int)(i * ramb));
+										destPixmap.baseAddr[0] = IntPtr.Add(pDst, (int)(i * stride) + 2);
+										destPixmap.baseAddr[1] = IntPtr.Add(pDst, (int)(i * stride) + 1);
+										destPixmap.baseAddr[2] = IntPtr.Add(pDst, (int)(i * stride));
 
 										err = UCS.UCSMatchPixmap(hXform, ref srcPixmap, ref destPixmap,
 																	IntPtr.Zero, 0);
@@ -489,7 +478,7 @@ namespace PSE
 		private bool Apply(uint dwWidth, uint dwHeight, IntPtr pSrc, IntPtr pDst, bool bBmp)
 		{
 			// Uses the transform held in hXform, so ICCProfileOpen must have succeeded first.
-			uint i, ltb;
+			uint i, stride;
 			uint err = UCS.UCS_OK;
 			UCS.ucsPixmap srcPixmap = new UCS.ucsPixmap();
 			UCS.ucsPixmap destPixmap = new UCS.ucsPixmap();
@@ -507,8 +496,7 @@ namespace PSE
 			// For bBmp false the buffers must be tightly packed R, G, B with width*3 bytes per
 			// row.
 			srcPixmap.numPixels = dwWidth * dwHeight;
-			ushort tmp = 8;
-			srcPixmap.bits[0] = srcPixmap.bits[1] = srcPixmap.bits[2] = srcPixmap.bits[3] = tmp;
+			srcPixmap.bits[0] = srcPixmap.bits[1] = srcPixmap.bits[2] = srcPixmap.bits[3] = 8;
 			srcPixmap.pixelDist = 3;
 			srcPixmap.rowBytes = dwWidth * 3;
 			srcPixmap.baseAddr[0] = pSrc;
@@ -519,8 +507,7 @@ namespace PSE
 			destPixmap.version = UCS.UCS_PIXMAP_VERSION;
 			destPixmap.numComps = 3;
 			destPixmap.numPixels = dwWidth * dwHeight;
-			tmp = 8;
-			destPixmap.bits[0] = destPixmap.bits[1] = destPixmap.bits[2] = destPixmap.bits[3] = tmp;
+			destPixmap.bits[0] = destPixmap.bits[1] = destPixmap.bits[2] = destPixmap.bits[3] = 8;
 			destPixmap.pixelDist = 3;
 			destPixmap.rowBytes = dwWidth * 3;
 			destPixmap.baseAddr[0] = pDst;
@@ -533,18 +520,18 @@ namespace PSE
 				destPixmap.numPixels = dwWidth;
 				// Same 4-byte row padding as in ApplyWithProfile; width 1 gives 4 bytes, width 3
 				// gives 12.
-				ltb = (((uint)24 * dwWidth + 31) / 32) * 4;
+				stride = ((24 * dwWidth + 31) / 32) * 4;
 				for (i = 0; i < dwHeight; i++)
 				{
 					// Bytes 2, 1, 0 map the B, G, R bitmap order to the R, G, B order the engine
 					// expects.
-					srcPixmap.baseAddr[0] = IntPtr.Add(pSrc, (int)(i * ltb) + 2);
-					srcPixmap.baseAddr[1] = IntPtr.Add(pSrc, (int)(i * ltb) + 1);
-					srcPixmap.baseAddr[2] = IntPtr.Add(pSrc, (int)(i * ltb));
+					srcPixmap.baseAddr[0] = IntPtr.Add(pSrc, (int)(i * stride) + 2);
+					srcPixmap.baseAddr[1] = IntPtr.Add(pSrc, (int)(i * stride) + 1);
+					srcPixmap.baseAddr[2] = IntPtr.Add(pSrc, (int)(i * stride));
 
-					destPixmap.baseAddr[0] = IntPtr.Add(pDst, (int)(i * ltb) + 2);
-					destPixmap.baseAddr[1] = IntPtr.Add(pDst, (int)(i * ltb) + 1);
-					destPixmap.baseAddr[2] = IntPtr.Add(pDst, (int)(i * ltb));
+					destPixmap.baseAddr[0] = IntPtr.Add(pDst, (int)(i * stride) + 2);
+					destPixmap.baseAddr[1] = IntPtr.Add(pDst, (int)(i * stride) + 1);
+					destPixmap.baseAddr[2] = IntPtr.Add(pDst, (int)(i * stride));
 
 					err = UCS.UCSMatchPixmap(hXform, ref srcPixmap, ref destPixmap, IntPtr.Zero, 0);
 					if (err != UCS.UCS_OK)
@@ -599,34 +586,34 @@ namespace PSE
 		{
 			// Profiles are looked up in the folder of the entry executable; the names start with a
 			// backslash to join onto it.
-			string dpu = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
+			string exeFolder = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
 
 			// A colour space other than sRGB or AdobeRGB leaves inputProfileName unchanged.
 			if (ColorSpace == (uint)EDSDK.EdsColorSpace.EdsColorSpace_SRGB)
-				this.inputProfileName = dpu + this.SProfileName;
+				this.inputProfileName = exeFolder + this.SProfileName;
 
 			else if (ColorSpace == (uint)EDSDK.EdsColorSpace.EdsColorSpace_AdobeRGB)
-				this.inputProfileName = dpu + this.AdobeProfileName;
+				this.inputProfileName = exeFolder + this.AdobeProfileName;
 		}
 
 		// 出力プロファイルのパスを取得する
 		// ColorSpace　カラースペース（sRGB,AdobeRGB）
 		private void SetOutputProfile(uint ColorSpace)
 		{
-			string dpu = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
+			string exeFolder = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
 
 			if (ColorSpace == (uint)EDSDK.EdsColorSpace.EdsColorSpace_SRGB)
-				this.outputProfileName = dpu + this.SProfileName;
+				this.outputProfileName = exeFolder + this.SProfileName;
 
 			else if (ColorSpace == (uint)EDSDK.EdsColorSpace.EdsColorSpace_AdobeRGB)
-				this.outputProfileName = dpu + this.AdobeProfileName;
+				this.outputProfileName = exeFolder + this.AdobeProfileName;
 		}
 
 		// モニタープロファイルのパスを取得する 
 		private void SetDisplayProfile()
 		{
 			IntPtr hdc;
-			int bufSize, apk;
+			int bufSize, found;
 			System.Text.StringBuilder oNameStringBuffer;
 
 			// ファイル名用のバッファを初期化
@@ -634,19 +621,19 @@ namespace PSE
 			oNameStringBuffer = new System.Text.StringBuilder(MAX_PATH);
 
 			// デバイスコンテキストハンドルを取得
-			hdc = GetDC((IntPtr)0);
+			hdc = GetDC(IntPtr.Zero);
 
 			// 取得
-			apk = GetICMProfile(hdc, ref bufSize, oNameStringBuffer);
+			found = GetICMProfile(hdc, ref bufSize, oNameStringBuffer);
 			// GetICMProfile returns zero on failure. The output name then stays as it was, which
 			// after the default constructors is null.
-			if (apk != 0)
+			if (found != 0)
 			{
 				this.outputProfileName = oNameStringBuffer.ToString();
 			}
 
 			// デバイスコンテキストハンドルを開放
-			ReleaseDC((IntPtr)0, hdc);
+			ReleaseDC(IntPtr.Zero, hdc);
 		}
 	}
 }

@@ -126,7 +126,7 @@ namespace PSE
 
 		// 色変換
 		[DllImport("Ucs32P.dll")]
-		public static extern uint UCSMatchPixmap(ulong form, ref ucsPixmap srcPixmap, ref ucsPixmap destPixmapuint, IntPtr hXform, uint p);
+		public static extern uint UCSMatchPixmap(ulong form, ref ucsPixmap srcPixmap, ref ucsPixmap destPixmap, IntPtr hXform, uint p);
 
 		// XFormを削除
 		[DllImport("Ucs32P.dll")]
