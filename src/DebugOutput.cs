@@ -38,20 +38,19 @@ namespace PSE
             //応用編		D	Db   Bb
             //PF			B	Dr   Br
             MLibComunicator.PSE_GAMMA_LUT makerGamma   = util.MakeGammaTable(GammaType.MAKER_RGB_GAMMA); //B 
-            MLibComunicator.PSE_GAMMA_LUT lcdrGamma    = util.MakeGammaTable(GammaType.USER_RGB_GAMMA); //rD
-            MLibComunicator.PSE_GAMMA_LUT exeGamma     = util.MakeGammaTable(GammaType.LAB_GAMMA);      //rB
-            MLibComunicator.PSE_GAMMA_LUT linerDot     = util.MakeLinearGammaTable();                   //D
-            int[]   defArray    = partialDataModel.MakeDefinedColorPartialInfoForPF3(colorSpace);
+            MLibComunicator.PSE_GAMMA_LUT userGamma    = util.MakeGammaTable(GammaType.USER_RGB_GAMMA); //rD
+            MLibComunicator.PSE_GAMMA_LUT labGamma     = util.MakeGammaTable(GammaType.LAB_GAMMA);      //rB
+            MLibComunicator.PSE_GAMMA_LUT linearGamma  = util.MakeLinearGammaTable();                   //D
+            int[]   partialInfo = partialDataModel.MakeDefinedColorPartialInfoForPF3(colorSpace);
             // Four bytes per int element; the buffer stays allocated until after the native LUT is
             // built and used.
-            IntPtr  pDefinedPartialDataPtr   = Marshal.AllocHGlobal(4 * defArray.Length);
-            Marshal.Copy(defArray, 0, pDefinedPartialDataPtr, defArray.Length); 
-            defArray = partialDataModel.MakeSpecificColorPartialInfoForPF3(colorSpace);
-            IntPtr  pSpecificPartialDataPtr = Marshal.AllocHGlobal(4 * defArray.Length);
-            Marshal.Copy(defArray, 0, pSpecificPartialDataPtr, defArray.Length);
-            IntPtr  identityLUTPtr = IntPtr.Zero;
+            IntPtr  pDefinedPartialDataPtr   = Marshal.AllocHGlobal(4 * partialInfo.Length);
+            Marshal.Copy(partialInfo, 0, pDefinedPartialDataPtr, partialInfo.Length); 
+            partialInfo = partialDataModel.MakeSpecificColorPartialInfoForPF3(colorSpace);
+            IntPtr  pSpecificPartialDataPtr = Marshal.AllocHGlobal(4 * partialInfo.Length);
+            Marshal.Copy(partialInfo, 0, pSpecificPartialDataPtr, partialInfo.Length);
             IntPtr  lutDataPtr              = MLibComunicator.MLIBcreateRGBLUTforDotNet(
-                        ref makerGamma, ref lcdrGamma, ref exeGamma, Table3_20, (int)colorSpace,
+                        ref makerGamma, ref userGamma, ref labGamma, Table3_20, (int)colorSpace,
                         partialDataModel.BasePartialDataNum, pDefinedPartialDataPtr, pSpecificPartialDataPtr);
 
 			// The structure is copied out before MLIBreleaseLUT frees lutDataPtr below, so this
@@ -65,7 +64,7 @@ namespace PSE
             lucky.point_num         = 10;
             // dim, generation_id and point_num are set before this call, which fills lucky from
             // the LUT using the linear gamma.
-            MLibComunicator.MLIBcalcLuckyFromLUT(lutDataPtr, ref linerDot, (Int32)colorSpace, ref lucky);
+            MLibComunicator.MLIBcalcLuckyFromLUT(lutDataPtr, ref linearGamma, (Int32)colorSpace, ref lucky);
 
 			OutputLucky(lucky, colorSpace, LUCKY_10G);
 
@@ -124,8 +123,8 @@ namespace PSE
                 bw.Write('T');
                 bw.Write('\0');
 
-                // Colour space 2 is tagged 'A'; every other value is tagged 'S'.
-                if (colorSpace == 2)
+                // AdobeRGB is tagged 'A'; every other colour space is tagged 'S'.
+                if (colorSpace == Canon.COLOR_SPACE_ADOBE_RGB)
                 {
                     bw.Write('A');
                 }
@@ -198,7 +197,7 @@ namespace PSE
                 bw.Write('K');
                 bw.Write('Y');
                 bw.Write('\0');
-                if (colorSpace == 2)
+                if (colorSpace == Canon.COLOR_SPACE_ADOBE_RGB)
                 {
                     bw.Write('A');
                 }
