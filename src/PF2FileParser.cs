@@ -31,7 +31,7 @@ namespace PSE {
 		/// </summary>
 		int TAGID_WORK_PARTIAL_DATA = (0x0010);
 		int TAGID_WORK_PARTIAL_BASE_NUM = (0x0011);
-		int TAGID_WORD_COLOR_SPACE = (0x0012);
+		int TAGID_WORK_COLOR_SPACE = (0x0012);
 
 		[DllImport("WorkData.dll")]
 		public static extern void InitializeWorkParser( IntPtr data, int size );
@@ -62,8 +62,8 @@ namespace PSE {
 		/// </summary>
 		public bool SavePS2File( string caption, string copyRight, string filename, int fFinalize ){
 			uint err;
-			EDSDK.EdsPictureStyleDesc sss;
-			sss = new EDSDK.EdsPictureStyleDesc();
+			EDSDK.EdsPictureStyleDesc styleDesc;
+			styleDesc = new EDSDK.EdsPictureStyleDesc();
 			
 			err = cfParseComunicator.Create( filename, EDSDK.EdsFileCreateDisposition.CreateAlways, EDSDK.EdsAccess.ReadWrite );
 			if ( err == EDSDK.EDS_ERR_OK )
@@ -74,14 +74,14 @@ namespace PSE {
 			}
 			if ( err == EDSDK.EDS_ERR_OK )
 			{
-				sss.sharpness  = imageDataModel.Sharpness;
-				sss.contrast   = imageDataModel.Contrast;
-				sss.colorTone  = imageDataModel.ColorTone;
-				sss.saturation = imageDataModel.ColorSaturation;
-				sss.fineness   = imageDataModel.Fineness;
-				sss.threshold  = imageDataModel.Threshold;
+				styleDesc.sharpness  = imageDataModel.Sharpness;
+				styleDesc.contrast   = imageDataModel.Contrast;
+				styleDesc.colorTone  = imageDataModel.ColorTone;
+				styleDesc.saturation = imageDataModel.ColorSaturation;
+				styleDesc.fineness   = imageDataModel.Fineness;
+				styleDesc.threshold  = imageDataModel.Threshold;
 
-				err = cfParseComunicator.SetProperty( Canon.kEdsPropID_PictureStyleDesc, 0, sss );
+				err = cfParseComunicator.SetProperty( Canon.kEdsPropID_PictureStyleDesc, 0, styleDesc );
 			}
 			if ( err == EDSDK.EDS_ERR_OK )
 			{
@@ -100,9 +100,9 @@ namespace PSE {
 
 			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_RGBGammaTable, 0, util.MakeGammaTable( GammaType.MAKER_RGB_GAMMA ) );
 
-			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_SpecificColorInfo, 0, partialDataModel.MakePartialInfo( 1 ) );
+			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_SpecificColorInfo, 0, partialDataModel.MakePartialInfo( Canon.COLOR_SPACE_SRGB ) );
 			
-			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_DefinedColorInfo, 0, partialDataModel.MakePartialInfo( 2 ) );
+			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_DefinedColorInfo, 0, partialDataModel.MakePartialInfo( Canon.COLOR_SPACE_ADOBE_RGB ) );
 			
 			// The work-data session must be opened before SetData and closed only after
 			// GetCFParseData has produced the packed buffer.
@@ -118,15 +118,15 @@ namespace PSE {
 
 			SetData( tPtr, wkPartial.Length * 4, TAGID_WORK_PARTIAL_DATA );
 			
-			int snkSize = 0;
-			IntPtr p = GetCFParseData( ref snkSize );
+			int dataSize = 0;
+			IntPtr p = GetCFParseData( ref dataSize );
 			
 			// The packed buffer pointer is read after UnInitializeWorkData, so the copy below
 			// depends on the native library keeping that buffer valid past uninitialization.
 			UnInitializeWorkData();
 			
-			byte[] dt = new byte[ snkSize ];
-			Marshal.Copy( p, dt, 0, snkSize );
+			byte[] dt = new byte[ dataSize ];
+			Marshal.Copy( p, dt, 0, dataSize );
 			Marshal.FreeHGlobal( tPtr );
 
 			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_PictureStyleDescription, 0, dt );
@@ -147,15 +147,14 @@ namespace PSE {
 				
 				err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgPictureStyle, 0, imageDataModel.OrgPictureStyle );
 				
-				// The Org values are cast to uint to fit the description structure fields.
-				sss.sharpness  = (uint)imageDataModel.OrgSharpness;
-				sss.contrast   = (uint)imageDataModel.OrgContrast;
-				sss.colorTone  = (uint)imageDataModel.OrgColorTone;
-				sss.saturation = (uint)imageDataModel.OrgColorSaturation;
-				sss.fineness   = (uint)imageDataModel.OrgFineness;
-				sss.threshold  = (uint)imageDataModel.OrgThreshold;
+				styleDesc.sharpness  = imageDataModel.OrgSharpness;
+				styleDesc.contrast   = imageDataModel.OrgContrast;
+				styleDesc.colorTone  = imageDataModel.OrgColorTone;
+				styleDesc.saturation = imageDataModel.OrgColorSaturation;
+				styleDesc.fineness   = imageDataModel.OrgFineness;
+				styleDesc.threshold  = imageDataModel.OrgThreshold;
 				
-				err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgPictureStyleDesc, 0, sss );
+				err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgPictureStyleDesc, 0, styleDesc );
 				
 				err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_OrgPSCaption, 0, imageDataModel.OrgPF2Caption, 32 );
 				
@@ -176,7 +175,7 @@ namespace PSE {
 			// in the Org properties.
 			err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_MadeInCanon, 0, Canon.FLAG_OFF );
 
-			err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_FinalizePF, 0, ( int )fFinalize );
+			err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_FinalizePF, 0, fFinalize );
 			
 			// Properties are collected in the parser and only committed to the file by
 			// ReflectProperty before disposal.
@@ -195,20 +194,20 @@ namespace PSE {
 		/// </summary>
 		public bool SavePS3File( string caption, string copyRight, string filename, int fFinalize ){
 			uint err;
-			EDSDK.EdsPictureStyleDesc sss;
-			sss = new EDSDK.EdsPictureStyleDesc();
+			EDSDK.EdsPictureStyleDesc styleDesc;
+			styleDesc = new EDSDK.EdsPictureStyleDesc();
 			
 			err = cfParseComunicator.Create( filename, EDSDK.EdsFileCreateDisposition.CreateAlways, EDSDK.EdsAccess.ReadWrite );
 
 			int[] wkPartial;
 			IntPtr tPtr;
-			int snkSize;
+			int dataSize;
 			byte[] dt;
 			string ud;
 			// The tone-curve id is written only for FineDetail; if it fails, err stops the guarded
 			// block below.
-			short start = (short)0x4000;
-			if(imageDataModel.PictureStyle == (uint)Canon.kEdsPictureStyle_FineDetail){
+			short start = (short)Canon.PICSTYLE_CUSTOM_2;
+			if(imageDataModel.PictureStyle == Canon.kEdsPictureStyle_FineDetail){
 				err |= cfParseComunicator.SetProperty( Canon.PF3_TONE_CURVE_ID, 0, start);
 			}
 
@@ -218,14 +217,14 @@ namespace PSE {
 			}
 			if ( err == EDSDK.EDS_ERR_OK )
 			{
-				sss.sharpness  = imageDataModel.Sharpness;
-				sss.contrast   = imageDataModel.Contrast;
-				sss.colorTone  = imageDataModel.ColorTone;
-				sss.saturation = imageDataModel.ColorSaturation;
-				sss.fineness   = imageDataModel.Fineness;
-				sss.threshold  = imageDataModel.Threshold;
+				styleDesc.sharpness  = imageDataModel.Sharpness;
+				styleDesc.contrast   = imageDataModel.Contrast;
+				styleDesc.colorTone  = imageDataModel.ColorTone;
+				styleDesc.saturation = imageDataModel.ColorSaturation;
+				styleDesc.fineness   = imageDataModel.Fineness;
+				styleDesc.threshold  = imageDataModel.Threshold;
 
-				err = cfParseComunicator.SetProperty( Canon.kEdsPropID_PictureStyleDesc, 0, sss );
+				err = cfParseComunicator.SetProperty( Canon.kEdsPropID_PictureStyleDesc, 0, styleDesc );
 			}
 			if ( err == EDSDK.EDS_ERR_OK )
 			{
@@ -248,13 +247,13 @@ namespace PSE {
 			// maker RGB tables written above.
 			err |= cfParseComunicator.SetProperty( Canon.PF3_RGB_GAMMA2_TABLE_ID, 0, util.MakeGammaTable( GammaType.USER_RGB_GAMMA ) );
 
-			err |= cfParseComunicator.SetProperty( Canon.PF3_DEFINED_COLOR_INFO_1_ID, 0, partialDataModel.MakeDefinedColorPartialInfoForPF3( 1 ) );
+			err |= cfParseComunicator.SetProperty( Canon.PF3_DEFINED_COLOR_INFO_1_ID, 0, partialDataModel.MakeDefinedColorPartialInfoForPF3( Canon.COLOR_SPACE_SRGB ) );
 			
-			err |= cfParseComunicator.SetProperty( Canon.PF3_DEFINED_COLOR_INFO_2_ID, 0, partialDataModel.MakeDefinedColorPartialInfoForPF3( 2 ) );
+			err |= cfParseComunicator.SetProperty( Canon.PF3_DEFINED_COLOR_INFO_2_ID, 0, partialDataModel.MakeDefinedColorPartialInfoForPF3( Canon.COLOR_SPACE_ADOBE_RGB ) );
 			
-			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_SpecificColorInfo, 0, partialDataModel.MakeSpecificColorPartialInfoForPF3( 1 ) );
+			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_SpecificColorInfo, 0, partialDataModel.MakeSpecificColorPartialInfoForPF3( Canon.COLOR_SPACE_SRGB ) );
 			
-			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_DefinedColorInfo, 0, partialDataModel.MakeSpecificColorPartialInfoForPF3( 2 ) );
+			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_DefinedColorInfo, 0, partialDataModel.MakeSpecificColorPartialInfoForPF3( Canon.COLOR_SPACE_ADOBE_RGB ) );
 			
 			InitializeWorkData();
 
@@ -265,13 +264,13 @@ namespace PSE {
 
 			SetData( tPtr, wkPartial.Length * 4, TAGID_WORK_PARTIAL_DATA );
 			
-			snkSize = 0;
-			IntPtr p = GetCFParseData( ref snkSize );
+			dataSize = 0;
+			IntPtr p = GetCFParseData( ref dataSize );
 			
 			UnInitializeWorkData();
 			
-			dt = new byte[ snkSize ];
-			Marshal.Copy( p, dt, 0, snkSize );
+			dt = new byte[ dataSize ];
+			Marshal.Copy( p, dt, 0, dataSize );
 			Marshal.FreeHGlobal( tPtr );
 
 			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_PictureStyleDescription, 0, dt );
@@ -286,14 +285,14 @@ namespace PSE {
 			lab_gamma_lut = util.MakeGammaTable( GammaType.LAB_GAMMA );
 			makerrgb_gamma_lut = util.MakeGammaTable( GammaType.MAKER_RGB_GAMMA );
 			userrgb_gamma_lut = util.MakeGammaTable( GammaType.USER_RGB_GAMMA );
-			// targSpec is reused: first the defined-color block, then the specific-color block,
+			// partialInfo is reused: first the defined-color block, then the specific-color block,
 			// each copied into its own unmanaged buffer before reuse.
-			int[] targSpec = partialDataModel.MakeDefinedColorPartialInfoForPF3( 1 );
-			IntPtr ptTargSpec = Marshal.AllocHGlobal( 4 * targSpec.Length );
-			Marshal.Copy( targSpec, 0, ptTargSpec, targSpec.Length );
-			targSpec = partialDataModel.MakeSpecificColorPartialInfoForPF3( 1 );
-			IntPtr ptSpec = Marshal.AllocHGlobal( 4 * targSpec.Length );
-			Marshal.Copy( targSpec, 0, ptSpec, targSpec.Length );
+			int[] partialInfo = partialDataModel.MakeDefinedColorPartialInfoForPF3( Canon.COLOR_SPACE_SRGB );
+			IntPtr ptDefinedInfo = Marshal.AllocHGlobal( 4 * partialInfo.Length );
+			Marshal.Copy( partialInfo, 0, ptDefinedInfo, partialInfo.Length );
+			partialInfo = partialDataModel.MakeSpecificColorPartialInfoForPF3( Canon.COLOR_SPACE_SRGB );
+			IntPtr ptSpecificInfo = Marshal.AllocHGlobal( 4 * partialInfo.Length );
+			Marshal.Copy( partialInfo, 0, ptSpecificInfo, partialInfo.Length );
 			IntPtr lutPtr = IntPtr.Zero;
 			// The sRGB lookup table is built from the sRGB matrix; the native library owns lutPtr
 			// until MLIBreleaseFileLUT.
@@ -302,25 +301,25 @@ namespace PSE {
 				imageDataModel._3x20matrix_SRGB,
 				Canon.COLOR_SPACE_SRGB,
 				partialDataModel.BasePartialDataNum,
-				ptTargSpec, ptSpec );
+				ptDefinedInfo, ptSpecificInfo );
 			// Fixed element count of Int16 values copied from the native table; the native result
 			// is assumed to hold at least this many entries.
-			snkSize = 107814;
-			Int16[] sRGB_Lut = new Int16[ snkSize ];
-			Marshal.Copy( lutPtr, sRGB_Lut, 0, snkSize );
-			err |= cfParseComunicator.SetProperty( Canon.PF3_BASIC_LUT_SRGB_ID, 0, sRGB_Lut );
+			dataSize = 107814;
+			Int16[] fileLut = new Int16[ dataSize ];
+			Marshal.Copy( lutPtr, fileLut, 0, dataSize );
+			err |= cfParseComunicator.SetProperty( Canon.PF3_BASIC_LUT_SRGB_ID, 0, fileLut );
 			// The LUT is released only after its contents are copied into the managed array and
 			// written.
 			MLibComunicator.MLIBreleaseFileLUT( lutPtr );
-			Marshal.FreeHGlobal( ptTargSpec );
-			Marshal.FreeHGlobal( ptSpec );
+			Marshal.FreeHGlobal( ptDefinedInfo );
+			Marshal.FreeHGlobal( ptSpecificInfo );
 			
-			targSpec = partialDataModel.MakeDefinedColorPartialInfoForPF3( 2 );
-			ptTargSpec = Marshal.AllocHGlobal( 4 * targSpec.Length );
-			Marshal.Copy( targSpec, 0, ptTargSpec, targSpec.Length );
-			targSpec = partialDataModel.MakeSpecificColorPartialInfoForPF3( 2 );
-			ptSpec = Marshal.AllocHGlobal( 4 * targSpec.Length );
-			Marshal.Copy( targSpec, 0, ptSpec, targSpec.Length );
+			partialInfo = partialDataModel.MakeDefinedColorPartialInfoForPF3( Canon.COLOR_SPACE_ADOBE_RGB );
+			ptDefinedInfo = Marshal.AllocHGlobal( 4 * partialInfo.Length );
+			Marshal.Copy( partialInfo, 0, ptDefinedInfo, partialInfo.Length );
+			partialInfo = partialDataModel.MakeSpecificColorPartialInfoForPF3( Canon.COLOR_SPACE_ADOBE_RGB );
+			ptSpecificInfo = Marshal.AllocHGlobal( 4 * partialInfo.Length );
+			Marshal.Copy( partialInfo, 0, ptSpecificInfo, partialInfo.Length );
 			lutPtr = IntPtr.Zero;
 			// Same computation for Adobe RGB, using the Adobe RGB matrix and the buffers built
 			// from index 2.
@@ -329,13 +328,13 @@ namespace PSE {
 				imageDataModel._3x20matrix_AdobeRGB,
 				Canon.COLOR_SPACE_ADOBE_RGB,
 				partialDataModel.BasePartialDataNum,
-				ptTargSpec, ptSpec );
-			sRGB_Lut = new Int16[ snkSize ];
-			Marshal.Copy( lutPtr, sRGB_Lut, 0, snkSize );
-			err |= cfParseComunicator.SetProperty( Canon.PF3_BASIC_LUT_ADOBERGB_ID, 0, sRGB_Lut );
+				ptDefinedInfo, ptSpecificInfo );
+			fileLut = new Int16[ dataSize ];
+			Marshal.Copy( lutPtr, fileLut, 0, dataSize );
+			err |= cfParseComunicator.SetProperty( Canon.PF3_BASIC_LUT_ADOBERGB_ID, 0, fileLut );
 			MLibComunicator.MLIBreleaseFileLUT( lutPtr );
-			Marshal.FreeHGlobal( ptTargSpec );
-			Marshal.FreeHGlobal( ptSpec );
+			Marshal.FreeHGlobal( ptDefinedInfo );
+			Marshal.FreeHGlobal( ptSpecificInfo );
 
 			ud = "UD ";
 			err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_Site, 0, ud, 3 );
@@ -346,14 +345,14 @@ namespace PSE {
 				
 				err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgPictureStyle, 0, imageDataModel.OrgPictureStyle );
 				
-				sss.sharpness  = (uint)imageDataModel.OrgSharpness;
-				sss.contrast   = (uint)imageDataModel.OrgContrast;
-				sss.colorTone  = (uint)imageDataModel.OrgColorTone;
-				sss.saturation = (uint)imageDataModel.OrgColorSaturation;
-				sss.fineness   = (uint)imageDataModel.OrgFineness;
-				sss.threshold  = (uint)imageDataModel.OrgThreshold;
+				styleDesc.sharpness  = imageDataModel.OrgSharpness;
+				styleDesc.contrast   = imageDataModel.OrgContrast;
+				styleDesc.colorTone  = imageDataModel.OrgColorTone;
+				styleDesc.saturation = imageDataModel.OrgColorSaturation;
+				styleDesc.fineness   = imageDataModel.OrgFineness;
+				styleDesc.threshold  = imageDataModel.OrgThreshold;
 				
-				err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgPictureStyleDesc, 0, sss );
+				err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_OrgPictureStyleDesc, 0, styleDesc );
 				
 				err |= cfParseComunicator.SetProperty( Canon.kEdsPropID_OrgPSCaption, 0, imageDataModel.OrgPF2Caption, 32 );
 				
@@ -372,7 +371,7 @@ namespace PSE {
 			
 			err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_MadeInCanon, 0, Canon.FLAG_OFF );
 
-			err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_FinalizePF, 0, ( int )fFinalize );
+			err |= cfParseComunicator.SetProperty(Canon.kEdsPropID_FinalizePF, 0, fFinalize );
 			
 			if ( err == EDSDK.EDS_ERR_OK )
 			{
@@ -447,18 +446,18 @@ namespace PSE {
 						return 35;
 					}
 					short tToneCurveID = 0;
-					ushort picSytleCustomID = 0;
+					ushort picStyleCustomID = 0;
 					// Only the top four bits are compared for the first custom id; the other two
 					// custom ids must match exactly.
-					ushort MASK = (ushort)0xf000;
+					ushort MASK = 0xf000;
 					cfParseComunicator.GetProperty(Canon.PF3_TONE_CURVE_ID, 0, out tToneCurveID);
-					picSytleCustomID = (ushort)tToneCurveID;
-					if(( picSytleCustomID & MASK ) == Canon.PICSTYLE_CUSTOM_1){
+					picStyleCustomID = (ushort)tToneCurveID;
+					if(( picStyleCustomID & MASK ) == Canon.PICSTYLE_CUSTOM_1){
 
 						// The byte size is converted to ints; any trailing bytes beyond a multiple
 						// of 4 are dropped.
-						int[] hoge = new int[ size / 4 ];
-						Marshal.Copy( tPtr, hoge, 0, size / 4 );
+						int[] wkPartial = new int[ size / 4 ];
+						Marshal.Copy( tPtr, wkPartial, 0, size / 4 );
 						int tValue = 0;
 						// A missing base partial-color count falls back to 0.
 						if ( cfParseComunicator.GetProperty( Canon.kEdsPropID_BasePartialColorNum, 0, out tValue ) != EDSDK.EDS_ERR_OK )
@@ -466,19 +465,19 @@ namespace PSE {
 							tValue = 0;
 						}
 						partialDataModel.BasePartialDataNum = tValue;
-						partialDataModel.SetWorkPartialData( hoge );
+						partialDataModel.SetWorkPartialData( wkPartial );
 					}
-					else if(picSytleCustomID == Canon.PICSTYLE_CUSTOM_2 || picSytleCustomID == Canon.PICSTYLE_CUSTOM_3)
+					else if(picStyleCustomID == Canon.PICSTYLE_CUSTOM_2 || picStyleCustomID == Canon.PICSTYLE_CUSTOM_3)
 					{
-						int[] hoge_pf3 = new int[ size / 4 ];
-						Marshal.Copy( tPtr, hoge_pf3, 0, size / 4 );
+						int[] wkPartial = new int[ size / 4 ];
+						Marshal.Copy( tPtr, wkPartial, 0, size / 4 );
 						int tValue = 0;
 						if ( cfParseComunicator.GetProperty( Canon.kEdsPropID_BasePartialColorNum, 0, out tValue ) != EDSDK.EDS_ERR_OK )
 						{
 							tValue = 0;
 						}
 						partialDataModel.BasePartialDataNum = tValue;
-						partialDataModel.SetWorkPartialDataForPF3( hoge_pf3 );
+						partialDataModel.SetWorkPartialDataForPF3( wkPartial );
 					}
 					else
 					{
@@ -511,18 +510,18 @@ namespace PSE {
 					cfParseComunicator.GetProperty( Canon.kEdsPropID_Site, 0, out site );
 					imageDataModel.Site = site;
 								
-					EDSDK.EdsPictureStyleDesc sss;
-					sss = new EDSDK.EdsPictureStyleDesc();
+					EDSDK.EdsPictureStyleDesc styleDesc;
+					styleDesc = new EDSDK.EdsPictureStyleDesc();
 		
-					cfParseComunicator.GetProperty( Canon.kEdsPropID_PictureStyleDesc, 0, ref sss );
+					cfParseComunicator.GetProperty( Canon.kEdsPropID_PictureStyleDesc, 0, ref styleDesc );
 
 		
-					imageDataModel.Sharpness = sss.sharpness;
-					imageDataModel.Contrast = sss.contrast;
-					imageDataModel.ColorTone = sss.colorTone;
-					imageDataModel.ColorSaturation = sss.saturation;
-					imageDataModel.Fineness = sss.fineness;
-					imageDataModel.Threshold = sss.threshold;
+					imageDataModel.Sharpness = styleDesc.sharpness;
+					imageDataModel.Contrast = styleDesc.contrast;
+					imageDataModel.ColorTone = styleDesc.colorTone;
+					imageDataModel.ColorSaturation = styleDesc.saturation;
+					imageDataModel.Fineness = styleDesc.fineness;
+					imageDataModel.Threshold = styleDesc.threshold;
 
 					// A maximum value marks fineness or threshold as unset; defaults are 2 for
 					// Neutral and Faithful and 4 otherwise, applied only when FineDetail is
@@ -598,13 +597,13 @@ namespace PSE {
 						cfParseComunicator.GetProperty(Canon.kEdsPropID_OrgPSCopyright, 0, out cr );
 						imageDataModel.OrgPF2CopyRight = cr;
 								
-						cfParseComunicator.GetProperty(Canon.kEdsPropID_OrgPictureStyleDesc, 0, ref sss );
-						imageDataModel.OrgSharpness = sss.sharpness ;
-						imageDataModel.OrgContrast = sss.contrast ;
-						imageDataModel.OrgColorTone = sss.colorTone ;
-						imageDataModel.OrgColorSaturation = sss.saturation ;
-						imageDataModel.OrgFineness = sss.fineness ;
-						imageDataModel.OrgThreshold = sss.threshold ;
+						cfParseComunicator.GetProperty(Canon.kEdsPropID_OrgPictureStyleDesc, 0, ref styleDesc );
+						imageDataModel.OrgSharpness = styleDesc.sharpness ;
+						imageDataModel.OrgContrast = styleDesc.contrast ;
+						imageDataModel.OrgColorTone = styleDesc.colorTone ;
+						imageDataModel.OrgColorSaturation = styleDesc.saturation ;
+						imageDataModel.OrgFineness = styleDesc.fineness ;
+						imageDataModel.OrgThreshold = styleDesc.threshold ;
 
 
 						mtx = new int[ 60 ];
