@@ -315,15 +315,15 @@ namespace PSE
 			// call, including UCSTerminate, so it does not depend on ICCProfileOpen.
 			uint i, stride;
 			uint err = UCS.UCS_OK;
-			UCS.ucsInitInfo ubc = new UCS.ucsInitInfo();
+			UCS.ucsInitInfo ucsInit = new UCS.ucsInitInfo();
 			UCS.ucsProfileDescriptorForMEM myProfSrc;
 			ulong profSrcHdl = 0;
 			UCS.ucsProfileDescriptor ProfileDest;
 			ulong profDestHdl = 0;
 			ulong hXform = 0;
 
-			ubc.reqVersion = 0x00000000;
-			ubc.reserved = new int[128];
+			ucsInit.reqVersion = 0x00000000;
+			ucsInit.reserved = new int[128];
 			myProfSrc = new UCS.ucsProfileDescriptorForMEM();
 			ProfileDest = new UCS.ucsProfileDescriptor();
 			myProfSrc.pPointer = this.iccData;
@@ -355,8 +355,8 @@ namespace PSE
 				if (err == UCS.UCS_OK)
 				{
 					//エンジンを初期化する
-					ubc.reqVersion = UCS.UCCMS_ENGINE_VERSION;
-					err = UCS.UCSInitialize(ref ubc);
+					ucsInit.reqVersion = UCS.UCCMS_ENGINE_VERSION;
+					err = UCS.UCSInitialize(ref ucsInit);
 					if (err == UCS.UCS_OK)
 					{
 						err = UCS.UCSCreateColorMatchingXform(
